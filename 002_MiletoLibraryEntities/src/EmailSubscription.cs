@@ -1,0 +1,9 @@
+namespace Mileto.Library.Entities
+{
+    public class EmailSubscription
+    {
+        public EmailSubscriptionType Type { get; set; }
+
+        public bool IsSubscribed { get; set; }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+
+namespace Mileto.Library.Entities
+{
+    public class Password
+    {
+        private string _password;
+        private int _salt;
+
+        public string StrPassword { get { return _password; } set { _password = value; } }
+        public int Salt { get { return _salt; } set { _salt = value; } }
+
+        public Password(string strPassword, int nSalt)
+        {
+            _password = strPassword;
+            _salt = nSalt;
+        }
+
+        public static int CreateRandomSalt()
+        {
+            var saltBytes = new byte[4];
+            new RNGCryptoServiceProvider().GetBytes(saltBytes);
+            int salt = (saltBytes[0] << 24) + (saltBytes[1] << 16) + (saltBytes[2] << 8) + saltBytes[3];
+            return salt;
+        }
+
+        public string ComputeSaltedHash()
+        {
+            ASCIIEncoding encoding = new ASCIIEncoding();
+            byte[] data1 = encoding.GetBytes(_password);
+            var data2 = new byte[4];
+            data2[0] = (byte)(_salt >> 24);
+            data2[1] = (byte)(_salt >> 16);
+            data2[2] = (byte)(_salt >> 8);
+            data2[3] = (byte)_salt;
+
+            byte[] data = new byte[data1.Length + data2.Length];
+            Array.Copy(data1, 0, data, 0, data1.Length);
+            Array.Copy(data2, 0, data, data1.Length, data2.Length);
+
+            byte[] hash = SHA256.Create().ComputeHash(data);
+            return encoding.GetString(hash);
+        }
+
+    }
+}
