@@ -13,7 +13,7 @@ namespace Mileto.Library.Entities
                 return 0;
             }
 
-            return column.Name.GetHashCode();
+            return column.Name.ToUpper().GetHashCode();
         }
 
         public bool Equals(Column column1, Column column2)

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Mileto.Library.Global;
+using Mileto.SDK.Entities;
 
 namespace Mileto.Library.Entities
 {
@@ -39,7 +40,7 @@ namespace Mileto.Library.Entities
                 _id = value;
             }
         }
-        [JsonProperty("Headers", NullValueHandling = NullValueHandling.Ignore, Order = -97), JsonConverter(typeof(StringArrayOrObjectArrayConverter<Column>))]
+        [JsonProperty("Headers", NullValueHandling = NullValueHandling.Ignore, Order = -97), JsonConverter(typeof(HeaderArrayOrColumnListConverter))]
         public List<Column> Columns { get; set; }
         /// <summary>
         /// Read-only, so incoming JSON cannot change it; it tags every record as "dataset".

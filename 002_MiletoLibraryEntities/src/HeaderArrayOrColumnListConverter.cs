@@ -44,7 +44,7 @@ namespace Mileto.Library.Entities
                     int i = 0;
 
                     foreach (var col in result)
-                      col.Ordinal = i++;
+                      col.Ordinal = ++i;
 
                     return result;
                 }

@@ -1,4 +1,5 @@
 using Mileto.Library.Global;
+using Mileto.SDK.Entities;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -46,7 +47,7 @@ namespace Mileto.Library.Entities
         public string DatasetId { get; set; }
 
         [JsonProperty("Headers", Order = 2, NullValueHandling = NullValueHandling.Ignore)]
-        [JsonConverter(typeof(StringArrayOrObjectArrayConverter<Column>))]
+        [JsonConverter(typeof(HeaderArrayOrColumnListConverter))]
         public List<Column> Columns { get; set; }
 
         [JsonProperty("Values", Order = 3, NullValueHandling = NullValueHandling.Ignore)]

@@ -1,5 +1,6 @@
 using Mileto.Library.Entities;
 using Mileto.Library.Global;
+using Mileto.SDK.Entities;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

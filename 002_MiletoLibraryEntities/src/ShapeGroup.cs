@@ -1,4 +1,5 @@
 using Mileto.Library.Global;
+using Mileto.SDK.Entities;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

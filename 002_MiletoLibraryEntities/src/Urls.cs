@@ -1,4 +1,5 @@
 using Mileto.Library.Global;
+using Mileto.SDK.Entities;
 using System;
 using System.Configuration;
 

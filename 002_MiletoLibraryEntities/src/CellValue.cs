@@ -1,0 +1,6 @@
+namespace Mileto.Library.Entities
+{
+    public class CellValue
+    {
+    }
+}

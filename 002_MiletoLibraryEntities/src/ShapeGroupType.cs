@@ -1,0 +1,6 @@
+namespace Mileto.Library.Entities
+{
+    public enum ShapeGroupType
+    {
+    }
+}

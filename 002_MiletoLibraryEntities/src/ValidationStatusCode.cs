@@ -1,0 +1,31 @@
+namespace Mileto.Library.Entities
+{
+    public enum ValidationStatusCode
+    {
+        Valid,
+        InValid,
+        DatasetMissing,
+        DatasetInvalidId,
+        DatasetNameMissing,
+        DatasetHeaderMissing,
+        DatasetAddressLatLngMissing,
+        DatasetLocationMissing,
+        DatasetNameDuplicate,
+        DatasetLimitExceeded,
+        DatasetPermissionDenied,
+        DatasetGeocoding,
+        GeocodeLimitExceeded,
+        LocationLimitExceeded,
+        MapMissing,
+        MapInvalidId,
+        MapPermissionDenied,
+        MapLimitExceeded,
+        LocationMissing,
+        LocationInvalidId,
+        LocationValueMissing,
+        EmailAlreadyExist,
+        BillingAdminLimitExceeded,
+        UserLimitExceeded,
+        CreateUserPermissionDenied
+    }
+}
