@@ -7,7 +7,7 @@ namespace Mileto.Library.Entities
     {
         public const string ObjectPaylodNotFound = "No {0} was found in the request.";
         public const string ObjectNotFound = "The {0} was not found.";
-        public const string MissingRequiredField = "The {0} is required.";
+        public const string MissingRequiredField = "A value for {0} is required.";
         public const string MissingAddressHeader = "The headers must name an address or a latitude and a longitude.";
         public const string MissingDatasetLocation = "The data set has no locations.";
         public const string MissingLocationValues = "The location has no values.";
