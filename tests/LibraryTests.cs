@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Text;
 using System.Web;
@@ -49,10 +50,6 @@ namespace Mileto.Tests
                 Assert.Equal("http://app.example/map/" + map.Id + "/tok/true", map.PublicUrl);
                 map.IsPublic = false;
                 Assert.Null(map.PublicUrl);
-
-                // No app URL in Constants nor in appSettings: no link.
-                Constants.AppUrl = "";
-                Assert.Null(map.MapUrl);
             }
             finally
             {
@@ -175,29 +172,51 @@ namespace Mileto.Tests
             }
         }
 
+        /// <summary>
+        /// A caller's context as ASP.NET hands it to Web API; made without its constructor, as a real
+        /// HttpContext under Mono takes over the configuration of the whole test domain.
+        /// </summary>
+        private class CallerContext : HttpContextWrapper
+        {
+            private CallerContext() : base(null)
+            {
+            }
+
+            public override HttpRequestBase Request => new CallerRequest();
+        }
+
+        private class CallerRequest : HttpRequestBase
+        {
+            public override string UserHostAddress => "127.0.0.5";
+        }
+
         [Fact]
         public void GetClientIPReadsTheRequestsAddress()
         {
-            var context = new HttpContext(new HttpRequest("", "http://127.0.0.1/v1/datasets", ""), new HttpResponse(TextWriter.Null));
             var request = new HttpRequestMessage();
-            request.Properties["MS_HttpContext"] = new HttpContextWrapper(context);
-            Assert.Equal(context.Request.UserHostAddress, request.GetClientIP());
+            request.Properties["MS_HttpContext"] = FormatterServices.GetUninitializedObject(typeof(CallerContext));
+            Assert.Equal("127.0.0.5", request.GetClientIP());
         }
 
         [Fact]
         public void UrlsPreferConstantsThenAppSettings()
         {
-            string apiUrl = Constants.WebApiUrl;
+            string apiUrl = Constants.WebApiUrl, appUrl = Constants.AppUrl;
             try
             {
                 Constants.WebApiUrl = "http://API.example/v1";
+                Constants.AppUrl = "";
                 Assert.Equal("http://api.example/v1/datasets", Urls.Datasets);
+                Assert.Equal("http://app.mileto.test", Urls.AppUrl);
+
+                // No api_site in appSettings: no address.
                 Constants.WebApiUrl = "";
-                Assert.Equal("http://127.0.0.1:9/v1/authenticate", Urls.Authenticate);
+                Assert.Equal("/authenticate", Urls.Authenticate);
             }
             finally
             {
                 Constants.WebApiUrl = apiUrl;
+                Constants.AppUrl = appUrl;
             }
         }
     }

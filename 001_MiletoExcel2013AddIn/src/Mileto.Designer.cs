@@ -219,6 +219,14 @@ namespace Mileto.Excel2013AddIn
         internal Microsoft.Office.Tools.Ribbon.RibbonSeparator separator1;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpMiletoLogo;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpUpdateHelp;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnGoToMileto;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnMaps;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnAddDataset;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnReplace;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnDownload;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnGrpUserLogout;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnHelp;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnUpdate;
     }
 
     [System.Diagnostics.DebuggerNonUserCode]

@@ -8,9 +8,9 @@ namespace Mileto.SDK.Entities
         /// <summary>
         /// Numbering starts at 1, so default(PageType) is none of these pages.
         /// </summary>
-        DatasetCreate = 1,
-        DatasetReplace = 2,
-        DatasetDownload = 3,
-        MapOpen = 4
+        UploadDataset = 1,
+        ReplaceDataset = 2,
+        DownloadDataset = 3,
+        OpenMap = 4
     }
 }

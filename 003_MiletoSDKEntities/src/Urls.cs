@@ -40,5 +40,7 @@ namespace Mileto.SDK.Entities
         public static string Maps => WebApiUrl + "/maps";
 
         public static string Users => WebApiUrl + "/users";
+
+        public static string ExcelVersion => WebApiUrl + "/excelversion";
     }
 }

@@ -146,12 +146,13 @@ namespace MiletoApi
                 return 200;
             }
 
+            // The add-in asks for the latest version at startup, before anyone signs in.
+            if (path[1] == "excelversion" && method == "GET")
+                return Ok(new Mileto.Library.Entities.ExcelVersion { Id = Guid.NewGuid(), Version = _data.LatestExcelVersion }, out body);
+
             ApiUser current;
             if (request.Headers["Auth-Token"] == null || !_sessions.TryGetValue(request.Headers["Auth-Token"], out current))
                 return Error(HttpStatusCode.Unauthorized, ErrorResponseCode.AuthenticationError, "Sign in to use the Mileto API.", out body);
-
-            if (path[1] == "excelversion" && method == "GET")
-                return Ok(new Mileto.Library.Entities.ExcelVersion { Id = Guid.NewGuid(), Version = _data.LatestExcelVersion }, out body);
 
             if (path[1] == "maps" && method == "GET")
             {
