@@ -35,6 +35,7 @@ namespace Mileto.Tests
                 Assert.NotEqual("", AuthKey.Token);
                 Assert.Contains("Group grpUser\n    Label \"You are signed in as\"\n    Label \"ann@example.com\"", session.Excel.RibbonText().Replace("\r", ""));
                 Assert.NotNull(Form("InputRangeDialog"));
+                Assert.Contains("Button \"Upgrade\"\n", session.Excel.RibbonText().Replace("\r", ""));
             }
         }
 
