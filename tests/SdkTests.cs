@@ -46,6 +46,7 @@ namespace Mileto.Tests
                     Assert.Equal(ErrorResponseCode.AuthenticationError, MiletoHttpClient.GetObject<ErrorResponse>(response).Error.Type);
                 }
             }
+            string apiUrl = Constants.WebApiUrl;
             Constants.WebApiUrl = "http://127.0.0.1:" + SmtpListener.FreePort() + "/v1";
             try
             {
@@ -54,7 +55,7 @@ namespace Mileto.Tests
             }
             finally
             {
-                Constants.WebApiUrl = "https://api.mileto.example/v1";
+                Constants.WebApiUrl = apiUrl;
             }
         }
 
