@@ -79,9 +79,8 @@ namespace Mileto.Excel2013AddIn
             }
 
             string error;
-            var saved = IsReplace
-                ? ApiCall.Send(Urls.Datasets + "/" + target.Id, RestMethod.Put, JsonConvert.SerializeObject(dataset), MiletoHttpClient.GetObject<Dataset>, out error)
-                : ApiCall.Send(Urls.Datasets, RestMethod.Post, JsonConvert.SerializeObject(dataset), MiletoHttpClient.GetObject<Dataset>, out error);
+            var saved = ApiCall.Send(IsReplace ? Urls.Datasets + "/" + target.Id : Urls.Datasets, IsReplace ? RestMethod.Put : RestMethod.Post,
+                JsonConvert.SerializeObject(dataset), MiletoHttpClient.GetObject<Dataset>, out error);
             lblMessage.Text = error ?? "\"" + saved.Name + "\" was " + (IsReplace ? "replaced" : "uploaded") + ": "
                 + saved.Columns.Count + " columns, " + saved.Records.Count + " records.";
         }

@@ -69,7 +69,7 @@ namespace ExcelStandIn
         /// </summary>
         public void Press(string label, TextWriter output)
         {
-            var group = Groups().FirstOrDefault(g => g.Items.OfType<RibbonButton>().Any(b => b.Label == label));
+            var group = Tabs().SelectMany(t => t.Groups).FirstOrDefault(g => g.Items.OfType<RibbonButton>().Any(b => b.Label == label));
             var button = group?.Items.OfType<RibbonButton>().First(b => b.Label == label);
             if (button == null || !button.Visible || !group.Visible)
             {
@@ -89,7 +89,7 @@ namespace ExcelStandIn
         public string RibbonText()
         {
             var text = new StringBuilder();
-            foreach (var tab in _factory.GetRibbonFactory().Ribbons.SelectMany(r => r.Tabs))
+            foreach (var tab in Tabs())
             {
                 text.AppendLine("Tab \"" + tab.Label + "\"");
                 foreach (var group in tab.Groups)
@@ -150,9 +150,9 @@ namespace ExcelStandIn
             return true;
         }
 
-        private System.Collections.Generic.IEnumerable<RibbonGroup> Groups()
+        private System.Collections.Generic.IEnumerable<RibbonTab> Tabs()
         {
-            return _factory.GetRibbonFactory().Ribbons.SelectMany(r => r.Tabs).SelectMany(t => t.Groups);
+            return _factory.GetRibbonFactory().Ribbons.SelectMany(r => r.Tabs);
         }
     }
 }
