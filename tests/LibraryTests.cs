@@ -68,6 +68,10 @@ namespace Mileto.Tests
             // A dataset written and read back keeps its ordinals.
             var roundTrip = JsonConvert.DeserializeObject<Dataset>(JsonConvert.SerializeObject(fromStrings));
             Assert.Equal(new[] { 1, 2 }, roundTrip.Columns.Select(c => c.Ordinal));
+
+            // No headers, and a dataset without an icon.
+            Assert.Empty(JsonConvert.DeserializeObject<Dataset>("{\"Headers\": []}").Columns);
+            Assert.Null(new Dataset { IconUrl = null }.IconUrl);
         }
 
         [Fact]
@@ -132,6 +136,12 @@ namespace Mileto.Tests
                 Assert.True(email.Send(servers));
                 Assert.Contains("Verify Your Mileto Registration", listener.Message);
                 Assert.Contains("/confirm?evid=abc123", listener.Message);
+            }
+            using (var listener = new SmtpListener())
+            {
+                var email = new MiletoEmail("ann@example.com", EmailBody.Custom) { CustomSubject = "Your export", CustomBody = "Done" };
+                Assert.True(email.Send(new List<SmtpServer> { new SmtpServer { Host = "127.0.0.1", Port = listener.Port } }));
+                Assert.Contains("Subject: Your export", listener.Message);
             }
         }
 

@@ -112,8 +112,8 @@ namespace Mileto.Library.Entities
             set
             {
                 // Relative image paths are made root-relative, e.g. "images/pin.png" becomes
-                // "/images/pin.png"; other values are stored unchanged.
-                if (value.StartsWith("images/"))
+                // "/images/pin.png"; other values, null included, are stored unchanged.
+                if (value != null && value.StartsWith("images/"))
                 {
                     _iconUrl = "/" + value;
                 }

@@ -18,6 +18,11 @@ namespace Mileto.Library.Entities
 
             if (token.Type == JTokenType.Array)
             {
+                if (token.First == null)
+                {
+                    return new List<Column>();
+                }
+
                 if (token.First.Type == JTokenType.String)
                 {
                     try

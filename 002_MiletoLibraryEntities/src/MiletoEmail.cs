@@ -135,6 +135,7 @@ namespace Mileto.Library.Entities
             {
                 case EmailBody.Custom:
                     {
+                        subject = CustomSubject;
                         body = CustomBody;
                     }
                     break;
@@ -280,6 +281,10 @@ namespace Mileto.Library.Entities
                 catch 
                 {
                     throw;
+                }
+                finally
+                {
+                    smtpClient.Dispose();
                 }
 
                 success = true;

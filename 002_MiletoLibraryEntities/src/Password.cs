@@ -21,7 +21,10 @@ namespace Mileto.Library.Entities
         public static int CreateRandomSalt()
         {
             var saltBytes = new byte[4];
-            new RNGCryptoServiceProvider().GetBytes(saltBytes);
+            using (var rng = new RNGCryptoServiceProvider())
+            {
+                rng.GetBytes(saltBytes);
+            }
             int salt = (saltBytes[0] << 24) + (saltBytes[1] << 16) + (saltBytes[2] << 8) + saltBytes[3];
             return salt;
         }

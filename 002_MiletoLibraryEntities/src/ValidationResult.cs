@@ -90,7 +90,7 @@ namespace Mileto.Library.Entities
                     break;
                 case ValidationStatusCode.DatasetPermissionDenied:
                     Message = string.Format(Messages.EditPermissionDenied, "data set");
-                    ResponseType = ErrorResponseCode.RateLimitError;
+                    ResponseType = ErrorResponseCode.UserAccessDenied;
                     HttpStatusCode = HttpStatusCode.Forbidden;
                     break;
                 case ValidationStatusCode.DatasetGeocoding:
@@ -113,7 +113,7 @@ namespace Mileto.Library.Entities
                     break;
                 case ValidationStatusCode.MapPermissionDenied:
                     Message = string.Format(Messages.EditPermissionDenied, "map");
-                    ResponseType = ErrorResponseCode.RateLimitError;
+                    ResponseType = ErrorResponseCode.UserAccessDenied;
                     HttpStatusCode = HttpStatusCode.Forbidden;
                     break;
                 case ValidationStatusCode.MapLimitExceeded:
