@@ -126,6 +126,13 @@ namespace Mileto.Tests
                 Assert.Equal("Pick a dataset.", message);
                 Assert.Equal("Imported \"Stores\" into Sheet1: 3 columns, 2 records.", Control<Label>(Form("ImportDataDialog"), "lblMessage").Text);
                 Assert.Equal("Sheet1 $A$1:$C$3\nStore,City,State\nNorth,Denver,CO\nSouth,Austin,TX\n", session.Excel.SheetText().Replace("\r", ""));
+
+                // The next press closes the import dialog and any other open window first.
+                var other = new Form();
+                other.Show();
+                Assert.Equal("", session.Press("Upload"));
+                Assert.Null(Form("ImportDataDialog"));
+                Assert.True(other.IsDisposed);
             }
         }
 

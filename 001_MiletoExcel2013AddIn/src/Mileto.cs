@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Microsoft.Office.Tools.Ribbon;
 using Mileto.SDK.Entities;
 using System.Windows.Forms;
@@ -244,9 +245,9 @@ namespace Mileto.Excel2013AddIn
 
             if (fc.Count > 0)
             {
-                // Closing a form removes it from OpenForms while this loop is still walking it,
-                // and the count check below only ends the loop once the collection is empty.
-                foreach (Form frm in fc)
+                // Closing a form removes it from OpenForms, so the loop walks a copy; the count
+                // check below ends it once the collection is empty.
+                foreach (Form frm in fc.Cast<Form>().ToList())
                 {
                     if (frm.Visible)
                     {
