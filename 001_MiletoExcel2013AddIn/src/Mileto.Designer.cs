@@ -34,7 +34,7 @@ namespace Mileto.Excel2013AddIn
         /// </summary>
         private void InitializeComponent()
         {
-            this.es = this.Factory.CreateRibbonTab();
+            this.tabMileto = this.Factory.CreateRibbonTab();
             this.grpMiletoLogo = this.Factory.CreateRibbonGroup();
             this.btnGoToMileto = this.Factory.CreateRibbonButton();
             this.grpMileto = this.Factory.CreateRibbonGroup();
@@ -50,22 +50,22 @@ namespace Mileto.Excel2013AddIn
             this.grpUpdateHelp = this.Factory.CreateRibbonGroup();
             this.btnHelp = this.Factory.CreateRibbonButton();
             this.btnUpdate = this.Factory.CreateRibbonButton();
-            this.es.SuspendLayout();
+            this.tabMileto.SuspendLayout();
             this.grpMiletoLogo.SuspendLayout();
             this.grpMileto.SuspendLayout();
             this.grpUser.SuspendLayout();
             this.grpUpdateHelp.SuspendLayout();
             this.SuspendLayout();
             // 
-            // es
+            // tabMileto
             // 
-            this.es.ControlId.ControlIdType = Microsoft.Office.Tools.Ribbon.RibbonControlIdType.Office;
-            this.es.Groups.Add(this.grpMiletoLogo);
-            this.es.Groups.Add(this.grpMileto);
-            this.es.Groups.Add(this.grpUser);
-            this.es.Groups.Add(this.grpUpdateHelp);
-            this.es.Label = "Mileto";
-            this.es.Name = "es";
+            this.tabMileto.ControlId.ControlIdType = Microsoft.Office.Tools.Ribbon.RibbonControlIdType.Office;
+            this.tabMileto.Groups.Add(this.grpMiletoLogo);
+            this.tabMileto.Groups.Add(this.grpMileto);
+            this.tabMileto.Groups.Add(this.grpUser);
+            this.tabMileto.Groups.Add(this.grpUpdateHelp);
+            this.tabMileto.Label = "Mileto";
+            this.tabMileto.Name = "tabMileto";
             // 
             // grpMiletoLogo
             // 
@@ -193,10 +193,10 @@ namespace Mileto.Excel2013AddIn
             // 
             this.Name = "Mileto";
             this.RibbonType = "Microsoft.Excel.Workbook";
-            this.Tabs.Add(this.es);
+            this.Tabs.Add(this.tabMileto);
             this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.Mileto_Load);
-            this.es.ResumeLayout(false);
-            this.es.PerformLayout();
+            this.tabMileto.ResumeLayout(false);
+            this.tabMileto.PerformLayout();
             this.grpMiletoLogo.ResumeLayout(false);
             this.grpMiletoLogo.PerformLayout();
             this.grpMileto.ResumeLayout(false);
@@ -211,7 +211,7 @@ namespace Mileto.Excel2013AddIn
 
         #endregion
 
-        internal Microsoft.Office.Tools.Ribbon.RibbonTab es;
+        internal Microsoft.Office.Tools.Ribbon.RibbonTab tabMileto;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpMileto;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup grpUser;
         internal Microsoft.Office.Tools.Ribbon.RibbonLabel lblGrpUserEmail;
