@@ -32,16 +32,16 @@ namespace Mileto.Library.Entities
         public string ComputeSaltedHash()
         {
             ASCIIEncoding encoding = new ASCIIEncoding();
-            byte[] data1 = encoding.GetBytes(_password);
-            var data2 = new byte[4];
-            data2[0] = (byte)(_salt >> 24);
-            data2[1] = (byte)(_salt >> 16);
-            data2[2] = (byte)(_salt >> 8);
-            data2[3] = (byte)_salt;
+            byte[] passwordBytes = encoding.GetBytes(_password);
+            var saltBytes = new byte[4];
+            saltBytes[0] = (byte)(_salt >> 24);
+            saltBytes[1] = (byte)(_salt >> 16);
+            saltBytes[2] = (byte)(_salt >> 8);
+            saltBytes[3] = (byte)_salt;
 
-            byte[] data = new byte[data1.Length + data2.Length];
-            Array.Copy(data1, 0, data, 0, data1.Length);
-            Array.Copy(data2, 0, data, data1.Length, data2.Length);
+            byte[] data = new byte[passwordBytes.Length + saltBytes.Length];
+            Array.Copy(passwordBytes, 0, data, 0, passwordBytes.Length);
+            Array.Copy(saltBytes, 0, data, passwordBytes.Length, saltBytes.Length);
 
             byte[] hash = SHA256.Create().ComputeHash(data);
             return encoding.GetString(hash);
