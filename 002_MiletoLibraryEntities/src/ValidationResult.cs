@@ -17,15 +17,15 @@ namespace Mileto.Library.Entities
             Status = ValidationStatusCode.Valid;
             HttpStatusCode = HttpStatusCode.OK;
         }
-        public ValidationResult(ValidationStatusCode vaildationStatusCode, object value1 = null, object value2 = null, object value3 = null)
+        public ValidationResult(ValidationStatusCode validationStatusCode, object value1 = null, object value2 = null, object value3 = null)
         {
             Status = ValidationStatusCode.Valid;
             HttpStatusCode = HttpStatusCode.OK;
-            UpdateResult(vaildationStatusCode, value1, value2, value3);
+            UpdateResult(validationStatusCode, value1, value2, value3);
         }
-        public void UpdateResult(ValidationStatusCode vaildationStatus, object value1 = null, object value2 = null, object value3 = null)
+        public void UpdateResult(ValidationStatusCode validationStatus, object value1 = null, object value2 = null, object value3 = null)
         {
-            Status = vaildationStatus;
+            Status = validationStatus;
             switch (Status)
             {
                 case ValidationStatusCode.DatasetMissing:
