@@ -150,9 +150,9 @@ namespace Mileto.SDK.Entities
             catch (WebException ex)
             {
                 // Unlike Request, a failure with no response rethrows instead of returning null.
-                var acutualResponse = (HttpWebResponse) ex.Response;
-                if (acutualResponse != null)
-                    return acutualResponse;
+                var actualResponse = (HttpWebResponse) ex.Response;
+                if (actualResponse != null)
+                    return actualResponse;
                 throw ex;
             }
             catch
@@ -171,7 +171,7 @@ namespace Mileto.SDK.Entities
         {
             try
             {
-                IEnumerableResponse<T> BucketList;
+                IEnumerableResponse<T> listResponse;
                 // Disposing the readers closes the response stream, so a response can be read only
                 // once.
                 using (var reader = new StreamReader(response.GetResponseStream()))
@@ -179,11 +179,11 @@ namespace Mileto.SDK.Entities
                 {
                     var serializer = new JsonSerializer();
                     // has_more is not consulted; only the items in this one response are returned.
-                    BucketList = serializer.Deserialize<IEnumerableResponse<T>>(r);
+                    listResponse = serializer.Deserialize<IEnumerableResponse<T>>(r);
                 }
 
                 // A null body or a missing data field makes this throw.
-                return BucketList.Data.ToList();
+                return listResponse.Data.ToList();
             }
             catch
             {
