@@ -9,7 +9,7 @@ namespace Mileto.SDK.Entities
     {
         private const int PRIME = 350470937;
         private const int PRIME_INVERSE = 622127401;
-        private const int MAXID = 2147483647;
+        private const int MAXID = int.MaxValue;
         private const int RNDXOR = 1295573119;
 
         /// <summary>
